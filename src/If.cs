@@ -10,16 +10,16 @@ namespace DreamweaverCtrls
     [System.Runtime.CompilerServices.CompilerGlobalScope()]
     public class If : System.Web.UI.UserControl
     {
-        private static bool __intialized = false;
+        private static bool __initialized = false;
         private static int __autoHandlers;
         private System.Web.UI.ITemplate _contentsTemplate;
         protected System.Web.UI.WebControls.PlaceHolder foo;
         public bool Expression = true;
         public If()
         {
-            if (!__intialized)
+            if (!__initialized)
             {
-                __intialized = true;
+                __initialized = true;
             }
         }
         private System.Web.UI.Control __BuildControlfoo()
