@@ -24,17 +24,15 @@ namespace DreamweaverCtrls
         }
         private System.Web.UI.Control __BuildControlfoo()
         {
-            System.Web.UI.WebControls.PlaceHolder __ctrl;
-            __ctrl = new System.Web.UI.WebControls.PlaceHolder();
-            this.foo = __ctrl;
-            __ctrl.ID = "foo";
-            return __ctrl;
+            this.foo = new System.Web.UI.WebControls.PlaceHolder();
+            this.foo.ID = "foo";
+            return this.foo;
         }
 
         private void __BuildControlTree(System.Web.UI.Control __ctrl)
         {
             this.__BuildControlfoo();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = (System.Web.UI.IParserAccessor)__ctrl;
             __parser.AddParsedSubObject(this.foo);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n"));
         }
